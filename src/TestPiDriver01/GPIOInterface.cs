@@ -51,6 +51,9 @@ namespace RPiGPIODriver
         }
 
         #region BCM2835 function stubs
+        static bool[] pinIsOutput = new bool[54];
+        static bool[] pinLevel = new bool[54];
+
         static bool bcm2835_init()
         {
             return true;
@@ -63,22 +66,28 @@ namespace RPiGPIODriver
 
         static void bcm2835_gpio_fsel(uint pin, bool mode_out)
         {
-
+            pinIsOutput[pin] = mode_out;
         }
 
         static void bcm2835_gpio_write(uint pin, bool value)
         {
-
+            if (pinIsOutput[pin])
+            {
+                pinLevel[pin] = value;
+            }
         }
 
         static bool bcm2835_gpio_lev(uint pin)
         {
-            return false;
+            return pinLevel[pin];
         }
 
         static void bcm2835_gpio_set_pud(uint pin, uint pud)
         {
-
+            if (!pinIsOutput[pin] && pud != 0)
+            {
+                pinLevel[pin] = pud == 2;
+            }
         }
 
         #endregion
