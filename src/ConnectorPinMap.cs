@@ -1,5 +1,3 @@
-using RPiGPIODriver;
-
 namespace RPiGPIODriver
 {
     public class ConnectorPinMap
