@@ -84,9 +84,9 @@ namespace RPiGPIODriver
 
         static void bcm2835_gpio_set_pud(uint pin, uint pud)
         {
-            if (!pinIsOutput[pin] && pud != 0)
+            if (!pinIsOutput[pin] && pud != (uint)GPIOResistor.OFF)
             {
-                pinLevel[pin] = pud == 2;
+                pinLevel[pin] = pud == (uint)GPIOResistor.PULL_UP;
             }
         }
 
